@@ -64,7 +64,7 @@ namespace norviTia
             Access MyAccess = new Access();
             string empty = "";
             // Fills Split with the stored aid states before any of them are restored below.
-            MyAccess.getCurrentSettings(ref empty, ref Split);
+            MyAccess.getCurrentSettings(out empty, out Split);
 
             // Restoring works by calling each toggle handler. Every menu item starts unchecked, so
             // each call turns its aid on and writes the same value back through SetAccess.

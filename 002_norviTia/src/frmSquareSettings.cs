@@ -43,7 +43,7 @@ namespace norviTia
                 string modes = "";
                 string[] saSettings = null;
                 code = new RegistryCode.ShutterCode();
-                code.getCurrentSettings(ref modes, ref saSettings);
+                code.getCurrentSettings(out modes, out saSettings);
                 // saSettings is read by index 0 to 5: transparency, red, green, blue, width, gap.
                 // A null or short array, or a value that Convert.ToInt16 cannot parse, throws and
                 // lands in the catch below.
