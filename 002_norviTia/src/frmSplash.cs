@@ -21,8 +21,7 @@ namespace norviTia
         private frmShutter Shutter1;
         private frmShutter Shutter2;
         /// <summary>
-        /// Four shutter forms that together make the mouse square; index 0 is also the test for
-        /// whether the square exists.
+        /// Four shutter forms that together make the mouse square.
         /// </summary>
         private frmShutter[] vRectangle;
         private Point CurrentMouse;
@@ -128,7 +127,7 @@ namespace norviTia
         {
             // Settings need live shutter forms, so the shutter lines are turned on first if they
             // are off.
-            while(Shutter1 == null)
+            while(!shutterLinesToolStripMenuItem1.Checked)
             {
                 shutterLinesToolStripMenuItem_Click(sender, e);
             }
@@ -457,7 +456,7 @@ namespace norviTia
         {
             // The square forms must exist before they are passed by ref, so the square is turned
             // on first if it is off.
-            while (vRectangle[0] == null)
+            while (!mouseSquareToolStripMenuItem.Checked)
             {
                 mouseSquareToolStripMenuItem_Click(sender, e);
             }

@@ -228,8 +228,8 @@ namespace norviTia
         }
 
         /// <summary>
-        /// Only shutters 1 and 2 are updated here. Their Height takes the width slider and their
-        /// Gap takes the gap slider, so choosing a colour also reapplies those values.
+        /// All four shutters take the colour and opacity. Shutters 1 and 2 also take the width
+        /// slider as Height and the gap slider as Gap, so choosing a colour reapplies those values.
         /// </summary>
         protected void set_colour(int Red, int Green, int Blue)
         {
@@ -245,6 +245,10 @@ namespace norviTia
             ((frmShutter) Control.FromHandle(this.ShutterHandle2)).BackColor = Color.FromArgb(Red, Green, Blue);
             ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Height = Convert.ToInt16(this.trackBar1.Value);
             ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Gap = Convert.ToInt16(this.trackBar2.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).Opacity = (Convert.ToDouble(this.trkStrength.Value) / 100.0) + 0.25;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).BackColor = Color.FromArgb(Red, Green, Blue);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).Opacity = (Convert.ToDouble(this.trkStrength.Value) / 100.0) + 0.25;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).BackColor = Color.FromArgb(Red, Green, Blue);
             this.Applied = false;
         }
 
