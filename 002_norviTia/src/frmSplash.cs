@@ -311,6 +311,24 @@ namespace norviTia
         }
 
 
+        //JoystickMouse
+        private void joystickMouseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!joystickMouseToolStripMenuItem.Checked)
+            {
+                // Starting on the 500 ms pause makes the first tick take the cursor as its baseline.
+                MouseMove = new bool[4];
+                timJoystick.Interval = 500;
+                timJoystick.Enabled = true;
+                joystickMouseToolStripMenuItem.Checked = true;
+            }
+            else
+            {
+                timJoystick.Enabled = false;
+                joystickMouseToolStripMenuItem.Checked = false;
+            }
+        }
+
         //Joystick
         private void timJoystick_Tick(object sender, EventArgs e)
         {
@@ -537,6 +555,7 @@ namespace norviTia
             this.iconMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.soltaBexWebsiteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.smartDoxToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.colourCoverToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.settingsToolStripMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
@@ -545,6 +564,7 @@ namespace norviTia
             this.settingsToolStripMenuItem8 = new System.Windows.Forms.ToolStripMenuItem();
             this.mouseSquareToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.settingsToolStripMenuItem7 = new System.Windows.Forms.ToolStripMenuItem();
+            this.joystickMouseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.timZoom = new System.Windows.Forms.Timer(this.components);
@@ -568,11 +588,13 @@ namespace norviTia
             this.iconMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripSeparator1,
             this.soltaBexWebsiteToolStripMenuItem,
+            this.smartDoxToolStripMenuItem,
             this.toolStripSeparator2,
             this.colourCoverToolStripMenuItem1,
             this.targetMouseToolStripMenuItem1,
             this.shutterLinesToolStripMenuItem1,
             this.mouseSquareToolStripMenuItem,
+            this.joystickMouseToolStripMenuItem,
             this.exitToolStripMenuItem});
             this.iconMenu.Name = "iconMenu";
             this.iconMenu.Size = new System.Drawing.Size(181, 170);
@@ -590,6 +612,13 @@ namespace norviTia
             this.soltaBexWebsiteToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.soltaBexWebsiteToolStripMenuItem.Text = "soltaBex Website";
             this.soltaBexWebsiteToolStripMenuItem.Click += new System.EventHandler(this.soltaBexWebsiteToolStripMenuItem_Click);
+            // 
+            // smartDoxToolStripMenuItem
+            // 
+            this.smartDoxToolStripMenuItem.Name = "smartDoxToolStripMenuItem";
+            this.smartDoxToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.smartDoxToolStripMenuItem.Text = "smartDox";
+            this.smartDoxToolStripMenuItem.Click += new System.EventHandler(this.smartDoxToolStripMenuItem_Click);
             // 
             // toolStripSeparator2
             // 
@@ -650,6 +679,13 @@ namespace norviTia
             this.settingsToolStripMenuItem7.Size = new System.Drawing.Size(116, 22);
             this.settingsToolStripMenuItem7.Text = "Settings";
             this.settingsToolStripMenuItem7.Click += new System.EventHandler(this.settingsToolStripMenuItem7_Click);
+            // 
+            // joystickMouseToolStripMenuItem
+            // 
+            this.joystickMouseToolStripMenuItem.Name = "joystickMouseToolStripMenuItem";
+            this.joystickMouseToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.joystickMouseToolStripMenuItem.Text = "Joystick Mouse";
+            this.joystickMouseToolStripMenuItem.Click += new System.EventHandler(this.joystickMouseToolStripMenuItem_Click);
             // 
             // exitToolStripMenuItem
             // 
@@ -744,6 +780,8 @@ namespace norviTia
         private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem8;
         private System.Windows.Forms.ToolStripMenuItem mouseSquareToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem7;
+        private System.Windows.Forms.ToolStripMenuItem smartDoxToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem joystickMouseToolStripMenuItem;
         private System.Windows.Forms.Button bnMenu;
         private System.Windows.Forms.Label label2;
     }
