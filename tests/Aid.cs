@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using RegistryCode;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]

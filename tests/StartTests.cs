@@ -1,7 +1,5 @@
-using System;
 using System.Diagnostics;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using RegistryCode;
 using Xunit;
 
