@@ -19,6 +19,7 @@ namespace norviTia.Tests
         protected const string Access = "Software\\PrineVia\\Access";
         protected const string Shutter = "Software\\PrineVia\\Shutter";
         protected const string Colour = "Software\\PrineVia\\ColourCover";
+        protected const string Run = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run";
 
         private frmSplash Splash;
 

@@ -67,7 +67,6 @@ namespace norviTia.Tests
         [Fact]
         public void StartupKeepsAnExistingPathAndRemovingAMissingEntryIsIgnored()
         {
-            const string Run = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run";
             AddToStartup.RemoveApplicationFromStartup("ixraVia");
             AddToStartup.AddApplicationToStartup("ixraVia", "/first/ixraVia.exe");
             AddToStartup.AddApplicationToStartup("ixraVia", "/second/ixraVia.exe");

@@ -38,7 +38,6 @@ namespace norviTia.Tests
         [Fact]
         public void ExitRemovesTheRunEntryAndCloses()
         {
-            const string Run = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run";
             AddToStartup.AddApplicationToStartup("soltaBex Accessibility", "norviTia.exe");
             frmSplash Splash = Start();
             Splash.Show();
