@@ -10,19 +10,19 @@ namespace RegistryCode
 
             if (oreg == null)
             {
-                // The key returned by CreateSubKey is dropped, so the key is opened again for
-                // writing.
-                Registry.CurrentUser.CreateSubKey(SubKey);
+                // The key returned by CreateSubKey is closed at once, and the key is opened again
+                // for writing.
+                Registry.CurrentUser.CreateSubKey(SubKey).Close();
                 oreg = Registry.CurrentUser.OpenSubKey(SubKey,true);
             }
 
             oreg.SetValue(Key, Value);
+            oreg.Close();
         }
 
         public static string GetKey(string SubKey, string Key)
         {
-            RegistryKey oreg = Registry.CurrentUser.OpenSubKey(SubKey, false);
-
+            using (RegistryKey oreg = Registry.CurrentUser.OpenSubKey(SubKey, false))
             if (oreg != null)
             if (oreg.GetValue(Key) != null)
                 return (string)oreg.GetValue(Key);
@@ -59,10 +59,12 @@ namespace RegistryCode
                 // CreateSubKey above returns a key already open for writing, so reopening here
                 // only matters when the key already existed without this value, because OpenSubKey
                 // without a second argument opens read-only.
+                oreg.Close();
                 oreg = Registry.CurrentUser.OpenSubKey("Software\\PrineVia\\ColourCover", true);
                 SplitSettings = new string[4] { "25", "255", "0", "0" };
                 oreg.SetValue("ColourSet", CurrentSettings);
             }
+            oreg.Close();
 
         }
 
@@ -77,6 +79,7 @@ namespace RegistryCode
             // Stored as "strength:red:green:blue", for example 40:0:128:255; getCurrentSettings
             // splits on ':' and expects four parts.
             oreg.SetValue("ColourSet", strength + ":" + red + ":" + green + ":" + blue);
+            oreg.Close();
 
         }
 
@@ -85,6 +88,7 @@ namespace RegistryCode
             var oreg = Registry.CurrentUser.OpenSubKey("Software\\PrineVia\\ColourCover", true);
 
             oreg.SetValue("ColourLocation", left + ":" + top + ":" + width + ":" + height);
+            oreg.Close();
         }
 
         public void getLocationColourCover(out string[] SplitSettings)
@@ -99,6 +103,7 @@ namespace RegistryCode
             }
             else
                 SplitSettings = oreg.GetValue("ColourLocation").ToString().Split(':');
+            oreg?.Close();
 
         }
 
@@ -131,10 +136,12 @@ namespace RegistryCode
                 // CreateSubKey above returns a key already open for writing, so reopening here
                 // only matters when the key already existed without this value, because OpenSubKey
                 // without a second argument opens read-only.
+                oreg.Close();
                 oreg = Registry.CurrentUser.OpenSubKey("Software\\PrineVia\\Shutter", true);
                 SplitSettings = new string[6] { "25", "255", "0", "0", "20", "20" };
                 oreg.SetValue("ColourSet", CurrentSettings);
             }
+            oreg.Close();
 
         }
 
@@ -148,6 +155,7 @@ namespace RegistryCode
 
             // Six colon-separated parts, for example 25:255:0:0:20:20, read back by position.
             oreg.SetValue("ColourSet", transparency + ":" + red + ":" + green + ":" + blue + ":" + width + ":" + gap);
+            oreg.Close();
         }
 
     }
@@ -173,10 +181,12 @@ namespace RegistryCode
                 // CreateSubKey above returns a key already open for writing, so reopening here
                 // only matters when the key already existed without this value, because OpenSubKey
                 // without a second argument opens read-only.
+                oreg.Close();
                 oreg = Registry.CurrentUser.OpenSubKey("Software\\PrineVia\\Access", true);
                 SplitSettings = new string[3] { "0", "0", "0"};
                 oreg.SetValue("SetOn", CurrentSettings);
             }
+            oreg.Close();
 
         }
 
@@ -186,6 +196,7 @@ namespace RegistryCode
 
 
             oreg.SetValue("SetOn", Filter + ":" + Cross + ":" + Shutter);
+            oreg.Close();
 
         }
     }
@@ -200,6 +211,7 @@ namespace RegistryCode
             if (oreg == null)
                 return false;
 
+            oreg.Close();
             return true;
         }
 
@@ -208,6 +220,7 @@ namespace RegistryCode
             var oreg = Registry.CurrentUser.OpenSubKey("Software\\PrineVia\\" + ApplicationName);
             if (oreg == null)
                 oreg = Registry.CurrentUser.CreateSubKey("Software\\PrineVia\\" + ApplicationName);
+            oreg.Close();
         }
     }
 
@@ -221,6 +234,7 @@ namespace RegistryCode
             {
                 key.SetValue(ApplicationName, ApplicationPath);
             }
+            key.Close();
         }
 
         public static void RemoveApplicationFromStartup(string ApplicationName)
@@ -228,6 +242,7 @@ namespace RegistryCode
             var key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
             // Passing false means a missing entry is ignored rather than raising an error.
             key.DeleteValue(ApplicationName, false);
+            key.Close();
         }
     }
 }
