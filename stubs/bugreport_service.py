@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 """Stand-in for the bug-report web service (SOAP, BugReport.BugReportSoap), which can't be had here.
 
-It answers the ReportError action on 127.0.0.1 at the endpoint that 002_norviTia/App.config names,
+It answers the ReportError action on 127.0.0.1 at the endpoint that norviTia/App.config names,
 appends each report (Application, Version, Report, tab-separated) to LOG and prints it; any other
 action gets a SOAP fault.
 
@@ -22,7 +22,7 @@ FAULT = ENVELOPE.format('<s:Fault><faultcode>s:Client</faultcode><faultstring>Un
 
 
 def configured_address():
-    config = os.path.join(os.path.dirname(os.path.abspath(__file__)), "..", "002_norviTia", "App.config")
+    config = os.path.join(os.path.dirname(os.path.abspath(__file__)), "..", "norviTia", "App.config")
     endpoint = ET.parse(config).find("system.serviceModel/client/endpoint")
     return urlparse(endpoint.get("address"))
 
