@@ -21,10 +21,10 @@ namespace norviTia
         /// Handles are stored instead of the form references, and each use looks the window up
         /// again with Control.FromHandle. A closed shutter yields null, and the cast then throws.
         /// </summary>
-        private nint ShutterHandle1;
-        private nint ShutterHandle2;
-        private nint ShutterHandle3;
-        private nint ShutterHandle4;
+        private IntPtr ShutterHandle1;
+        private IntPtr ShutterHandle2;
+        private IntPtr ShutterHandle3;
+        private IntPtr ShutterHandle4;
         private TrackBar trackBar1;
         private TrackBar trackBar2;
         private TrackBar trkStrength;
