@@ -72,8 +72,8 @@ namespace norviTia.Tests
             WithDialog<frmShutterFormSettings>(Splash, Settings =>
             {
                 Slide(Settings, "trkStrength", 40);
-                Slide(Settings, "trackBar1", 30);
-                Slide(Settings, "trackBar2", 60);
+                Slide(Settings, "trkWidth", 30);
+                Slide(Settings, "trkGap", 60);
                 PickColour(Settings, 0, 255, 0);
                 Assert.All(Lines, L => Assert.Equal(0.65, L.Opacity, 2));
                 Assert.All(Lines, L => Assert.Equal(30, L.Height));
@@ -100,8 +100,8 @@ namespace norviTia.Tests
                 PickColour(Settings, 0, 255, 0);
                 Assert.All(Square, B => Assert.Equal(Color.Lime.ToArgb(), B.BackColor.ToArgb()));
                 Slide(Settings, "trkStrength", 40);
-                Slide(Settings, "trackBar1", 30);
-                Slide(Settings, "trackBar2", 60);
+                Slide(Settings, "trkWidth", 30);
+                Slide(Settings, "trkGap", 60);
                 Assert.All(Square, B => Assert.Equal(0.65, B.Opacity, 2));
                 Assert.All(Square, B => Assert.Equal(60, B.Gap));
                 Assert.All(Square, B => Assert.Equal(30, B.TempHeight));
@@ -122,7 +122,7 @@ namespace norviTia.Tests
             bool Square = Aid == "Mouse Square";
             void Act(Form Settings)
             {
-                Slide(Settings, "trackBar1", 30);
+                Slide(Settings, "trkWidth", 30);
                 Assert.All(Bars(Splash, Square), B => Assert.Equal(30, B.TempHeight));
             }
             if (Square)

@@ -22,8 +22,8 @@ namespace norviTia
         private Label label6;
         private PictureBox imgColour;
         private frmShutter[] Shutters;
-        private TrackBar trackBar1;
-        private TrackBar trackBar2;
+        private TrackBar trkWidth;
+        private TrackBar trkGap;
         private TrackBar trkStrength;
         private const string Version = "1.0";
 
@@ -41,8 +41,8 @@ namespace norviTia
                 // takes the slider's maximum, and any other bad value lands in the catch below.
                 this.trkStrength.Value = Math.Min(Convert.ToInt16(saSettings[0]), this.trkStrength.Maximum);
                 this.imgColour.BackColor = Color.FromArgb(Convert.ToInt16(saSettings[1]), Convert.ToInt16(saSettings[2]), Convert.ToInt16(saSettings[3]));
-                this.trackBar1.Value = Math.Min(Convert.ToInt16(saSettings[4]), this.trackBar1.Maximum);
-                this.trackBar2.Value = Math.Min(Convert.ToInt16(saSettings[5]), this.trackBar2.Maximum);
+                this.trkWidth.Value = Math.Min(Convert.ToInt16(saSettings[4]), this.trkWidth.Maximum);
+                this.trkGap.Value = Math.Min(Convert.ToInt16(saSettings[5]), this.trkGap.Maximum);
             }
             catch
             {
@@ -81,7 +81,7 @@ namespace norviTia
             if (!this.Applied)
             {
                 RegistryCode.ShutterCode code = new RegistryCode.ShutterCode();
-                code.setCurrentSettings(this.trkStrength.Value, this.imgColour.BackColor.R, this.imgColour.BackColor.G, this.imgColour.BackColor.B, this.trackBar1.Value, this.trackBar2.Value);
+                code.setCurrentSettings(this.trkStrength.Value, this.imgColour.BackColor.R, this.imgColour.BackColor.G, this.imgColour.BackColor.B, this.trkWidth.Value, this.trkGap.Value);
             }
         }
 
@@ -90,15 +90,15 @@ namespace norviTia
             label2 = new Label();
             imgColour = new PictureBox();
             bnSelectColour = new Button();
-            trackBar2 = new TrackBar();
+            trkGap = new TrackBar();
             label3 = new Label();
-            trackBar1 = new TrackBar();
+            trkWidth = new TrackBar();
             label1 = new Label();
             trkStrength = new TrackBar();
             label6 = new Label();
             colorDialog1 = new ColorDialog();
-            ((ISupportInitialize) this.trackBar2).BeginInit();
-            ((ISupportInitialize) this.trackBar1).BeginInit();
+            ((ISupportInitialize) this.trkGap).BeginInit();
+            ((ISupportInitialize) this.trkWidth).BeginInit();
             ((ISupportInitialize) this.trkStrength).BeginInit();
             ((ISupportInitialize) this.imgColour).BeginInit();
             base.SuspendLayout();
@@ -120,29 +120,29 @@ namespace norviTia
             this.bnSelectColour.Text = "Select Colour From List";
             this.bnSelectColour.UseVisualStyleBackColor = true;
             this.bnSelectColour.Click += new EventHandler(this.bnSelectColour_Click);
-            this.trackBar2.Location = new Point(80, 133);
-            this.trackBar2.Maximum = 200;
-            this.trackBar2.Name = "trackBar2";
-            this.trackBar2.Size = new Size(226, 45);
-            this.trackBar2.TabIndex = 33;
-            this.trackBar2.TickFrequency = 2;
-            this.trackBar2.Value = 1;
-            this.trackBar2.Scroll += new EventHandler(this.trackBar2_Scroll);
+            this.trkGap.Location = new Point(80, 133);
+            this.trkGap.Maximum = 200;
+            this.trkGap.Name = "trkGap";
+            this.trkGap.Size = new Size(226, 45);
+            this.trkGap.TabIndex = 33;
+            this.trkGap.TickFrequency = 2;
+            this.trkGap.Value = 1;
+            this.trkGap.Scroll += new EventHandler(this.trkGap_Scroll);
             this.label3.AutoSize = true;
             this.label3.Location = new Point(44, 133);
             this.label3.Name = "label3";
             this.label3.Size = new Size(30, 13);
             this.label3.TabIndex = 32;
             this.label3.Text = "Gap:";
-            this.trackBar1.Location = new Point(80, 82);
-            this.trackBar1.Maximum = 100;
-            this.trackBar1.Minimum = 5;
-            this.trackBar1.Name = "trackBar1";
-            this.trackBar1.Size = new Size(226, 45);
-            this.trackBar1.TabIndex = 30;
-            this.trackBar1.TickFrequency = 2;
-            this.trackBar1.Value = 5;
-            this.trackBar1.Scroll += new EventHandler(this.trackBar1_Scroll);
+            this.trkWidth.Location = new Point(80, 82);
+            this.trkWidth.Maximum = 100;
+            this.trkWidth.Minimum = 5;
+            this.trkWidth.Name = "trkWidth";
+            this.trkWidth.Size = new Size(226, 45);
+            this.trkWidth.TabIndex = 30;
+            this.trkWidth.TickFrequency = 2;
+            this.trkWidth.Value = 5;
+            this.trkWidth.Scroll += new EventHandler(this.trkWidth_Scroll);
             this.label1.AutoSize = true;
             this.label1.Location = new Point(44, 82);
             this.label1.Name = "label1";
@@ -167,9 +167,9 @@ namespace norviTia
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new Size(320, 169);
-            base.Controls.Add(this.trackBar2);
+            base.Controls.Add(this.trkGap);
             base.Controls.Add(this.label3);
-            base.Controls.Add(this.trackBar1);
+            base.Controls.Add(this.trkWidth);
             base.Controls.Add(this.label1);
             base.Controls.Add(this.trkStrength);
             base.Controls.Add(this.label6);
@@ -181,8 +181,8 @@ namespace norviTia
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Shutter Settings V1.0";
             base.FormClosing += new FormClosingEventHandler(this.frmShutterFormSettings_FormClosing);
-            ((ISupportInitialize) this.trackBar2).EndInit();
-            ((ISupportInitialize) this.trackBar1).EndInit();
+            ((ISupportInitialize) this.trkGap).EndInit();
+            ((ISupportInitialize) this.trkWidth).EndInit();
             ((ISupportInitialize) this.trkStrength).EndInit();
             ((ISupportInitialize) this.imgColour).EndInit();
             base.ResumeLayout(false);
@@ -203,21 +203,21 @@ namespace norviTia
         /// <summary>
         /// The width slider sets the thickness of both bars.
         /// </summary>
-        private void trackBar1_Scroll(object sender, EventArgs e)
+        private void trkWidth_Scroll(object sender, EventArgs e)
         {
             foreach (frmShutter S in this.Shutters)
             {
-                S.Height = this.trackBar1.Value;
-                S.TempHeight = this.trackBar1.Value;
+                S.Height = this.trkWidth.Value;
+                S.TempHeight = this.trkWidth.Value;
             }
             this.Applied = false;
         }
 
-        private void trackBar2_Scroll(object sender, EventArgs e)
+        private void trkGap_Scroll(object sender, EventArgs e)
         {
             foreach (frmShutter S in this.Shutters)
             {
-                S.Gap = this.trackBar2.Value;
+                S.Gap = this.trkGap.Value;
             }
             this.Applied = false;
         }

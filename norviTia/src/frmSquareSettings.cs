@@ -25,8 +25,8 @@ namespace norviTia
         private IntPtr ShutterHandle2;
         private IntPtr ShutterHandle3;
         private IntPtr ShutterHandle4;
-        private TrackBar trackBar1;
-        private TrackBar trackBar2;
+        private TrackBar trkWidth;
+        private TrackBar trkGap;
         private TrackBar trkStrength;
         private const string Version = "1.0";
 
@@ -61,21 +61,21 @@ namespace norviTia
                 // Each part must be 0 to 255 or Color.FromArgb throws. The form then opens with
                 // the colour swatch unset and the width and gap still at their designer defaults.
                 this.imgColour.BackColor = Color.FromArgb(Convert.ToInt16(saSettings[1]), Convert.ToInt16(saSettings[2]), Convert.ToInt16(saSettings[3]));
-                if (Convert.ToInt16(saSettings[4]) < this.trackBar1.Maximum)
+                if (Convert.ToInt16(saSettings[4]) < this.trkWidth.Maximum)
                 {
-                    this.trackBar1.Value = Convert.ToInt16(saSettings[4]);
+                    this.trkWidth.Value = Convert.ToInt16(saSettings[4]);
                 }
                 else
                 {
-                    this.trackBar1.Value = this.trackBar1.Maximum;
+                    this.trkWidth.Value = this.trkWidth.Maximum;
                 }
-                if (Convert.ToInt16(saSettings[5]) < this.trackBar2.Maximum)
+                if (Convert.ToInt16(saSettings[5]) < this.trkGap.Maximum)
                 {
-                    this.trackBar2.Value = Convert.ToInt16(saSettings[5]);
+                    this.trkGap.Value = Convert.ToInt16(saSettings[5]);
                 }
                 else
                 {
-                    this.trackBar2.Value = this.trackBar2.Maximum;
+                    this.trkGap.Value = this.trkGap.Maximum;
                 }
             }
             catch
@@ -119,7 +119,7 @@ namespace norviTia
             if (!this.Applied)
             {
                 RegistryCode.ShutterCode code = new RegistryCode.ShutterCode();
-                code.setCurrentSettings(this.trkStrength.Value, this.imgColour.BackColor.R, this.imgColour.BackColor.G, this.imgColour.BackColor.B, this.trackBar1.Value, this.trackBar2.Value);
+                code.setCurrentSettings(this.trkStrength.Value, this.imgColour.BackColor.R, this.imgColour.BackColor.G, this.imgColour.BackColor.B, this.trkWidth.Value, this.trkGap.Value);
             }
         }
 
@@ -128,15 +128,15 @@ namespace norviTia
             label2 = new Label();
             imgColour = new PictureBox();
             bnSelectColour = new Button();
-            trackBar2 = new TrackBar();
+            trkGap = new TrackBar();
             label3 = new Label();
-            trackBar1 = new TrackBar();
+            trkWidth = new TrackBar();
             label1 = new Label();
             trkStrength = new TrackBar();
             label6 = new Label();
             colorDialog1 = new ColorDialog();
-            ((ISupportInitialize) this.trackBar2).BeginInit();
-            ((ISupportInitialize) this.trackBar1).BeginInit();
+            ((ISupportInitialize) this.trkGap).BeginInit();
+            ((ISupportInitialize) this.trkWidth).BeginInit();
             ((ISupportInitialize) this.trkStrength).BeginInit();
             ((ISupportInitialize) this.imgColour).BeginInit();
             base.SuspendLayout();
@@ -158,29 +158,29 @@ namespace norviTia
             this.bnSelectColour.Text = "Select Colour From List";
             this.bnSelectColour.UseVisualStyleBackColor = true;
             this.bnSelectColour.Click += new EventHandler(this.bnSelectColour_Click);
-            this.trackBar2.Location = new Point(80, 133);
-            this.trackBar2.Maximum = 200;
-            this.trackBar2.Name = "trackBar2";
-            this.trackBar2.Size = new Size(226, 45);
-            this.trackBar2.TabIndex = 33;
-            this.trackBar2.TickFrequency = 2;
-            this.trackBar2.Value = 1;
-            this.trackBar2.Scroll += new EventHandler(this.trackBar2_Scroll);
+            this.trkGap.Location = new Point(80, 133);
+            this.trkGap.Maximum = 200;
+            this.trkGap.Name = "trkGap";
+            this.trkGap.Size = new Size(226, 45);
+            this.trkGap.TabIndex = 33;
+            this.trkGap.TickFrequency = 2;
+            this.trkGap.Value = 1;
+            this.trkGap.Scroll += new EventHandler(this.trkGap_Scroll);
             this.label3.AutoSize = true;
             this.label3.Location = new Point(44, 133);
             this.label3.Name = "label3";
             this.label3.Size = new Size(30, 13);
             this.label3.TabIndex = 32;
             this.label3.Text = "Gap:";
-            this.trackBar1.Location = new Point(80, 82);
-            this.trackBar1.Maximum = 100;
-            this.trackBar1.Minimum = 5;
-            this.trackBar1.Name = "trackBar1";
-            this.trackBar1.Size = new Size(226, 45);
-            this.trackBar1.TabIndex = 30;
-            this.trackBar1.TickFrequency = 2;
-            this.trackBar1.Value = 5;
-            this.trackBar1.Scroll += new EventHandler(this.trackBar1_Scroll);
+            this.trkWidth.Location = new Point(80, 82);
+            this.trkWidth.Maximum = 100;
+            this.trkWidth.Minimum = 5;
+            this.trkWidth.Name = "trkWidth";
+            this.trkWidth.Size = new Size(226, 45);
+            this.trkWidth.TabIndex = 30;
+            this.trkWidth.TickFrequency = 2;
+            this.trkWidth.Value = 5;
+            this.trkWidth.Scroll += new EventHandler(this.trkWidth_Scroll);
             this.label1.AutoSize = true;
             this.label1.Location = new Point(44, 82);
             this.label1.Name = "label1";
@@ -205,9 +205,9 @@ namespace norviTia
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new Size(320, 169);
-            base.Controls.Add(this.trackBar2);
+            base.Controls.Add(this.trkGap);
             base.Controls.Add(this.label3);
-            base.Controls.Add(this.trackBar1);
+            base.Controls.Add(this.trkWidth);
             base.Controls.Add(this.label1);
             base.Controls.Add(this.trkStrength);
             base.Controls.Add(this.label6);
@@ -219,8 +219,8 @@ namespace norviTia
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Square Settings V1.0";
             base.FormClosing += new FormClosingEventHandler(this.frmSquareSettings_FormClosing);
-            ((ISupportInitialize) this.trackBar2).EndInit();
-            ((ISupportInitialize) this.trackBar1).EndInit();
+            ((ISupportInitialize) this.trkGap).EndInit();
+            ((ISupportInitialize) this.trkWidth).EndInit();
             ((ISupportInitialize) this.trkStrength).EndInit();
             ((ISupportInitialize) this.imgColour).EndInit();
             base.ResumeLayout(false);
@@ -239,12 +239,12 @@ namespace norviTia
             this.imgColour.BackColor = this.colorDialog1.Color;
             ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Opacity = (Convert.ToDouble(this.trkStrength.Value) / 100.0) + 0.25;
             ((frmShutter) Control.FromHandle(this.ShutterHandle1)).BackColor = Color.FromArgb(Red, Green, Blue);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Height = Convert.ToInt16(this.trackBar1.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Gap = Convert.ToInt16(this.trackBar2.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Height = Convert.ToInt16(this.trkWidth.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Gap = Convert.ToInt16(this.trkGap.Value);
             ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Opacity = (Convert.ToDouble(this.trkStrength.Value) / 100.0) + 0.25;
             ((frmShutter) Control.FromHandle(this.ShutterHandle2)).BackColor = Color.FromArgb(Red, Green, Blue);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Height = Convert.ToInt16(this.trackBar1.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Gap = Convert.ToInt16(this.trackBar2.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Height = Convert.ToInt16(this.trkWidth.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Gap = Convert.ToInt16(this.trkGap.Value);
             ((frmShutter) Control.FromHandle(this.ShutterHandle3)).Opacity = (Convert.ToDouble(this.trkStrength.Value) / 100.0) + 0.25;
             ((frmShutter) Control.FromHandle(this.ShutterHandle3)).BackColor = Color.FromArgb(Red, Green, Blue);
             ((frmShutter) Control.FromHandle(this.ShutterHandle4)).Opacity = (Convert.ToDouble(this.trkStrength.Value) / 100.0) + 0.25;
@@ -256,16 +256,16 @@ namespace norviTia
         /// The width slider sets Height on shutters 1 and 2 and Width on shutters 3 and 4, as the
         /// bars lie in two orientations. TempHeight gets the same value on all four.
         /// </summary>
-        private void trackBar1_Scroll(object sender, EventArgs e)
+        private void trkWidth_Scroll(object sender, EventArgs e)
         {
-            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Height = Convert.ToInt16(this.trackBar1.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Height = Convert.ToInt16(this.trackBar1.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).Width = Convert.ToInt16(this.trackBar1.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).Width = Convert.ToInt16(this.trackBar1.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).TempHeight = Convert.ToInt16(this.trackBar1.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).TempHeight = Convert.ToInt16(this.trackBar1.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).TempHeight = Convert.ToInt16(this.trackBar1.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).TempHeight = Convert.ToInt16(this.trackBar1.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Height = Convert.ToInt16(this.trkWidth.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Height = Convert.ToInt16(this.trkWidth.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).Width = Convert.ToInt16(this.trkWidth.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).Width = Convert.ToInt16(this.trkWidth.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).TempHeight = Convert.ToInt16(this.trkWidth.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).TempHeight = Convert.ToInt16(this.trkWidth.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).TempHeight = Convert.ToInt16(this.trkWidth.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).TempHeight = Convert.ToInt16(this.trkWidth.Value);
             this.Applied = false;
         }
 
@@ -273,14 +273,14 @@ namespace norviTia
         /// The gap slider also sets Height on shutters 3 and 4. Its minimum is 0, so a gap of 0
         /// gives those two a height of 0.
         /// </summary>
-        private void trackBar2_Scroll(object sender, EventArgs e)
+        private void trkGap_Scroll(object sender, EventArgs e)
         {
-            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Gap = Convert.ToInt16(this.trackBar2.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Gap = Convert.ToInt16(this.trackBar2.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).Gap = Convert.ToInt16(this.trackBar2.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).Gap = Convert.ToInt16(this.trackBar2.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).Height = Convert.ToInt16(this.trackBar2.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).Height = Convert.ToInt16(this.trackBar2.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Gap = Convert.ToInt16(this.trkGap.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Gap = Convert.ToInt16(this.trkGap.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).Gap = Convert.ToInt16(this.trkGap.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).Gap = Convert.ToInt16(this.trkGap.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).Height = Convert.ToInt16(this.trkGap.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).Height = Convert.ToInt16(this.trkGap.Value);
             this.Applied = false;
         }
 
