@@ -155,7 +155,7 @@ namespace norviTia
         /// </summary>
         private void trkStrength_Scroll(object sender, EventArgs e)
         {
-            this.Cover.Opacity = Convert.ToDouble(this.trkStrength.Value) / 100.0;
+            this.Cover.Opacity = this.trkStrength.Value / 100.0;
             this.Applied = false;
         }
     }

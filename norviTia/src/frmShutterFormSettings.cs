@@ -229,7 +229,7 @@ namespace norviTia
         {
             foreach (frmShutter S in this.Shutters)
             {
-                S.Opacity = (Convert.ToDouble(this.trkStrength.Value) / 100.0) + 0.25;
+                S.Opacity = (this.trkStrength.Value / 100.0) + 0.25;
             }
             this.Applied = false;
         }

@@ -179,10 +179,10 @@ namespace norviTia
                     else
                     {
                         // Secondary screens always get a cover the exact size of the screen.
-                        Cover1.Left = Convert.ToInt32(S.Bounds.Left);
-                        Cover1.Top = Convert.ToInt32(S.Bounds.Top);
-                        Cover1.Width = Convert.ToInt32(S.Bounds.Width);
-                        Cover1.Height = Convert.ToInt32(S.Bounds.Height);
+                        Cover1.Left = S.Bounds.Left;
+                        Cover1.Top = S.Bounds.Top;
+                        Cover1.Width = S.Bounds.Width;
+                        Cover1.Height = S.Bounds.Height;
                     }
                 }
 

@@ -237,17 +237,17 @@ namespace norviTia
             // the current colour.
             this.colorDialog1.Color = Color.FromArgb(Red, Green, Blue);
             this.imgColour.BackColor = this.colorDialog1.Color;
-            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Opacity = (Convert.ToDouble(this.trkStrength.Value) / 100.0) + 0.25;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Opacity = (this.trkStrength.Value / 100.0) + 0.25;
             ((frmShutter) Control.FromHandle(this.ShutterHandle1)).BackColor = Color.FromArgb(Red, Green, Blue);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Height = Convert.ToInt16(this.trkWidth.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Gap = Convert.ToInt16(this.trkGap.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Opacity = (Convert.ToDouble(this.trkStrength.Value) / 100.0) + 0.25;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Height = this.trkWidth.Value;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Gap = this.trkGap.Value;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Opacity = (this.trkStrength.Value / 100.0) + 0.25;
             ((frmShutter) Control.FromHandle(this.ShutterHandle2)).BackColor = Color.FromArgb(Red, Green, Blue);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Height = Convert.ToInt16(this.trkWidth.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Gap = Convert.ToInt16(this.trkGap.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).Opacity = (Convert.ToDouble(this.trkStrength.Value) / 100.0) + 0.25;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Height = this.trkWidth.Value;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Gap = this.trkGap.Value;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).Opacity = (this.trkStrength.Value / 100.0) + 0.25;
             ((frmShutter) Control.FromHandle(this.ShutterHandle3)).BackColor = Color.FromArgb(Red, Green, Blue);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).Opacity = (Convert.ToDouble(this.trkStrength.Value) / 100.0) + 0.25;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).Opacity = (this.trkStrength.Value / 100.0) + 0.25;
             ((frmShutter) Control.FromHandle(this.ShutterHandle4)).BackColor = Color.FromArgb(Red, Green, Blue);
             this.Applied = false;
         }
@@ -258,14 +258,14 @@ namespace norviTia
         /// </summary>
         private void trkWidth_Scroll(object sender, EventArgs e)
         {
-            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Height = Convert.ToInt16(this.trkWidth.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Height = Convert.ToInt16(this.trkWidth.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).Width = Convert.ToInt16(this.trkWidth.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).Width = Convert.ToInt16(this.trkWidth.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).TempHeight = Convert.ToInt16(this.trkWidth.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).TempHeight = Convert.ToInt16(this.trkWidth.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).TempHeight = Convert.ToInt16(this.trkWidth.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).TempHeight = Convert.ToInt16(this.trkWidth.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Height = this.trkWidth.Value;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Height = this.trkWidth.Value;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).Width = this.trkWidth.Value;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).Width = this.trkWidth.Value;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).TempHeight = this.trkWidth.Value;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).TempHeight = this.trkWidth.Value;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).TempHeight = this.trkWidth.Value;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).TempHeight = this.trkWidth.Value;
             this.Applied = false;
         }
 
@@ -275,12 +275,12 @@ namespace norviTia
         /// </summary>
         private void trkGap_Scroll(object sender, EventArgs e)
         {
-            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Gap = Convert.ToInt16(this.trkGap.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Gap = Convert.ToInt16(this.trkGap.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).Gap = Convert.ToInt16(this.trkGap.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).Gap = Convert.ToInt16(this.trkGap.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).Height = Convert.ToInt16(this.trkGap.Value);
-            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).Height = Convert.ToInt16(this.trkGap.Value);
+            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Gap = this.trkGap.Value;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Gap = this.trkGap.Value;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).Gap = this.trkGap.Value;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).Gap = this.trkGap.Value;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).Height = this.trkGap.Value;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).Height = this.trkGap.Value;
             this.Applied = false;
         }
 
@@ -290,10 +290,10 @@ namespace norviTia
         /// </summary>
         private void trkStrength_Scroll(object sender, EventArgs e)
         {
-            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Opacity = (Convert.ToDouble(this.trkStrength.Value) / 100.0) + 0.25;
-            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Opacity = (Convert.ToDouble(this.trkStrength.Value) / 100.0) + 0.25;
-            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).Opacity = (Convert.ToDouble(this.trkStrength.Value) / 100.0) + 0.25;
-            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).Opacity = (Convert.ToDouble(this.trkStrength.Value) / 100.0) + 0.25;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle1)).Opacity = (this.trkStrength.Value / 100.0) + 0.25;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle2)).Opacity = (this.trkStrength.Value / 100.0) + 0.25;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle3)).Opacity = (this.trkStrength.Value / 100.0) + 0.25;
+            ((frmShutter) Control.FromHandle(this.ShutterHandle4)).Opacity = (this.trkStrength.Value / 100.0) + 0.25;
             this.Applied = false;
         }
     }
