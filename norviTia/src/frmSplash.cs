@@ -103,7 +103,7 @@ namespace norviTia
         }
 
         //Settings()
-        private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
+        private void colourCoverSettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Each call toggles the cover on while it is off, so this leaves at least one cover
             // form to pass to the settings form.
@@ -123,7 +123,7 @@ namespace norviTia
         }
        
         //Settings()
-        private void settingsToolStripMenuItem3_Click(object sender, EventArgs e)
+        private void shutterLinesSettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Settings need live shutter forms, so the shutter lines are turned on first if they
             // are off.
@@ -470,7 +470,7 @@ namespace norviTia
             SetAccess();
         }
 
-        private void settingsToolStripMenuItem7_Click(object sender, EventArgs e)
+        private void mouseSquareSettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The square forms must exist before they are passed by ref, so the square is turned
             // on first if it is off.
@@ -558,12 +558,12 @@ namespace norviTia
             this.smartDoxToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.colourCoverToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.settingsToolStripMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
+            this.colourCoverSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.targetMouseToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.shutterLinesToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.settingsToolStripMenuItem8 = new System.Windows.Forms.ToolStripMenuItem();
+            this.shutterLinesSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mouseSquareToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.settingsToolStripMenuItem7 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mouseSquareSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.joystickMouseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
@@ -628,18 +628,18 @@ namespace norviTia
             // colourCoverToolStripMenuItem1
             // 
             this.colourCoverToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.settingsToolStripMenuItem6});
+            this.colourCoverSettingsToolStripMenuItem});
             this.colourCoverToolStripMenuItem1.Name = "colourCoverToolStripMenuItem1";
             this.colourCoverToolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
             this.colourCoverToolStripMenuItem1.Text = "Colour Cover";
             this.colourCoverToolStripMenuItem1.Click += new System.EventHandler(this.colourCoverToolStripMenuItem_Click);
             // 
-            // settingsToolStripMenuItem6
+            // colourCoverSettingsToolStripMenuItem
             // 
-            this.settingsToolStripMenuItem6.Name = "settingsToolStripMenuItem6";
-            this.settingsToolStripMenuItem6.Size = new System.Drawing.Size(116, 22);
-            this.settingsToolStripMenuItem6.Text = "Settings";
-            this.settingsToolStripMenuItem6.Click += new System.EventHandler(this.settingsToolStripMenuItem_Click);
+            this.colourCoverSettingsToolStripMenuItem.Name = "colourCoverSettingsToolStripMenuItem";
+            this.colourCoverSettingsToolStripMenuItem.Size = new System.Drawing.Size(116, 22);
+            this.colourCoverSettingsToolStripMenuItem.Text = "Settings";
+            this.colourCoverSettingsToolStripMenuItem.Click += new System.EventHandler(this.colourCoverSettingsToolStripMenuItem_Click);
             // 
             // targetMouseToolStripMenuItem1
             // 
@@ -651,34 +651,34 @@ namespace norviTia
             // shutterLinesToolStripMenuItem1
             // 
             this.shutterLinesToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.settingsToolStripMenuItem8});
+            this.shutterLinesSettingsToolStripMenuItem});
             this.shutterLinesToolStripMenuItem1.Name = "shutterLinesToolStripMenuItem1";
             this.shutterLinesToolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
             this.shutterLinesToolStripMenuItem1.Text = "Shutter Lines";
             this.shutterLinesToolStripMenuItem1.Click += new System.EventHandler(this.shutterLinesToolStripMenuItem_Click);
             // 
-            // settingsToolStripMenuItem8
+            // shutterLinesSettingsToolStripMenuItem
             // 
-            this.settingsToolStripMenuItem8.Name = "settingsToolStripMenuItem8";
-            this.settingsToolStripMenuItem8.Size = new System.Drawing.Size(116, 22);
-            this.settingsToolStripMenuItem8.Text = "Settings";
-            this.settingsToolStripMenuItem8.Click += new System.EventHandler(this.settingsToolStripMenuItem3_Click);
+            this.shutterLinesSettingsToolStripMenuItem.Name = "shutterLinesSettingsToolStripMenuItem";
+            this.shutterLinesSettingsToolStripMenuItem.Size = new System.Drawing.Size(116, 22);
+            this.shutterLinesSettingsToolStripMenuItem.Text = "Settings";
+            this.shutterLinesSettingsToolStripMenuItem.Click += new System.EventHandler(this.shutterLinesSettingsToolStripMenuItem_Click);
             // 
             // mouseSquareToolStripMenuItem
             // 
             this.mouseSquareToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.settingsToolStripMenuItem7});
+            this.mouseSquareSettingsToolStripMenuItem});
             this.mouseSquareToolStripMenuItem.Name = "mouseSquareToolStripMenuItem";
             this.mouseSquareToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.mouseSquareToolStripMenuItem.Text = "Mouse Square";
             this.mouseSquareToolStripMenuItem.Click += new System.EventHandler(this.mouseSquareToolStripMenuItem_Click);
             // 
-            // settingsToolStripMenuItem7
+            // mouseSquareSettingsToolStripMenuItem
             // 
-            this.settingsToolStripMenuItem7.Name = "settingsToolStripMenuItem7";
-            this.settingsToolStripMenuItem7.Size = new System.Drawing.Size(116, 22);
-            this.settingsToolStripMenuItem7.Text = "Settings";
-            this.settingsToolStripMenuItem7.Click += new System.EventHandler(this.settingsToolStripMenuItem7_Click);
+            this.mouseSquareSettingsToolStripMenuItem.Name = "mouseSquareSettingsToolStripMenuItem";
+            this.mouseSquareSettingsToolStripMenuItem.Size = new System.Drawing.Size(116, 22);
+            this.mouseSquareSettingsToolStripMenuItem.Text = "Settings";
+            this.mouseSquareSettingsToolStripMenuItem.Click += new System.EventHandler(this.mouseSquareSettingsToolStripMenuItem_Click);
             // 
             // joystickMouseToolStripMenuItem
             // 
@@ -776,10 +776,10 @@ namespace norviTia
         private System.Windows.Forms.ToolStripMenuItem colourCoverToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem targetMouseToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem shutterLinesToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem6;
-        private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem8;
+        private System.Windows.Forms.ToolStripMenuItem colourCoverSettingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem shutterLinesSettingsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem mouseSquareToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem7;
+        private System.Windows.Forms.ToolStripMenuItem mouseSquareSettingsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem smartDoxToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem joystickMouseToolStripMenuItem;
         private System.Windows.Forms.Button bnMenu;
