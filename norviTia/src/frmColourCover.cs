@@ -16,10 +16,9 @@ namespace norviTia
         public frmColourCover()
         {
             this.InitializeComponent();
-            string modes;
             string[] saSettings;
             RegistryCode.ColourCoverCode code = new RegistryCode.ColourCoverCode();
-            code.getCurrentSettings(out modes, out saSettings);
+            code.getCurrentSettings(out _, out saSettings);
             // saSettings holds strength, red, green, blue; strength 25 gives an opacity of 0.25.
             this.Opacity = Convert.ToDouble(saSettings[0]) / 100.0;
             this.BackColor = Color.FromArgb(Convert.ToInt16(saSettings[1]), Convert.ToInt16(saSettings[2]), Convert.ToInt16(saSettings[3]));

@@ -29,10 +29,9 @@ namespace norviTia
             this.Cover = Cover;
             try
             {
-                string modes;
                 string[] saSettings;
                 RegistryCode.ColourCoverCode code = new RegistryCode.ColourCoverCode();
-                code.getCurrentSettings(out modes, out saSettings);
+                code.getCurrentSettings(out _, out saSettings);
                 // Strength, red, green, blue; a strength too large for the slider takes its
                 // maximum, and any other bad value lands in the catch below.
                 this.trkStrength.Value = Math.Min(Convert.ToInt16(saSettings[0]), this.trkStrength.Maximum);

@@ -33,10 +33,9 @@ namespace norviTia
             this.IsLeft = Left;
             this.IsVertical = Vertical;
             this.IsSquare = Square;
-            string modes;
             string[] saSettings;
             RegistryCode.ShutterCode code = new RegistryCode.ShutterCode();
-            code.getCurrentSettings(out modes, out saSettings);
+            code.getCurrentSettings(out _, out saSettings);
             // saSettings holds transparency, red, green, blue, width and gap.
             this.Opacity = (Convert.ToDouble(saSettings[0]) / 100.0) + 0.25;
             this.BackColor = Color.FromArgb(Convert.ToInt16(saSettings[1]), Convert.ToInt16(saSettings[2]), Convert.ToInt16(saSettings[3]));

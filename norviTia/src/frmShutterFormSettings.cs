@@ -33,10 +33,9 @@ namespace norviTia
             this.Shutters = new frmShutter[] { Shutter1, Shutter2 };
             try
             {
-                string modes;
                 string[] saSettings;
                 RegistryCode.ShutterCode code = new RegistryCode.ShutterCode();
-                code.getCurrentSettings(out modes, out saSettings);
+                code.getCurrentSettings(out _, out saSettings);
                 // Transparency, red, green, blue, width, gap; a value too large for its slider
                 // takes the slider's maximum, and any other bad value lands in the catch below.
                 this.trkStrength.Value = Math.Min(Convert.ToInt16(saSettings[0]), this.trkStrength.Maximum);

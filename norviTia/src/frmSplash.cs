@@ -61,9 +61,8 @@ namespace norviTia
 
 
             Access MyAccess = new Access();
-            string empty = "";
             // Fills Split with the stored aid states before any of them are restored below.
-            MyAccess.getCurrentSettings(out empty, out Split);
+            MyAccess.getCurrentSettings(out _, out Split);
 
             // Restoring works by calling each toggle handler. Every menu item starts unchecked, so
             // each call turns its aid on and writes the same value back through SetAccess.
@@ -98,7 +97,7 @@ namespace norviTia
             // icon's menu.
             timer1.Enabled = false;
             this.Visible = false;
-            soltaBexIcon.ShowBalloonTip(2000, "soltaBex", ("Right-Click the Icon for Menu!"), ToolTipIcon.Info);
+            soltaBexIcon.ShowBalloonTip(2000, "soltaBex", "Right-Click the Icon for Menu!", ToolTipIcon.Info);
 
         }
 
@@ -500,7 +499,7 @@ namespace norviTia
                 SW.Close();
             }
 
-                Process.Start(("sd.dox"));
+                Process.Start("sd.dox");
             
         }
 

@@ -40,10 +40,9 @@ namespace norviTia
                 this.ShutterHandle2 = Shutter2.Handle;
                 this.ShutterHandle3 = Shutter3.Handle;
                 this.ShutterHandle4 = Shutter4.Handle;
-                string modes = "";
                 string[] saSettings = null;
                 code = new RegistryCode.ShutterCode();
-                code.getCurrentSettings(out modes, out saSettings);
+                code.getCurrentSettings(out _, out saSettings);
                 // saSettings is read by index 0 to 5: transparency, red, green, blue, width, gap.
                 // A null or short array, or a value that Convert.ToInt16 cannot parse, throws and
                 // lands in the catch below.
